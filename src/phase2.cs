@@ -28,7 +28,13 @@ public class phase2 : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-
+        if (clones == null)
+            return;
+        foreach (GameObject clone in clones)
+            if (clone.transform.position.y >= 0f)
+                return;
+        gameOverText.text = "GAME OVER";
+        newGameButton.gameObject.SetActive(true);
     }
 
     public void NewGame()
