@@ -44,9 +44,9 @@ public class phase2 : MonoBehaviour
 
     public void OnFirePressed()
     {
-        // int.Parse throws on empty or non-numeric input, and a negative count makes the array
-        // allocation throw.
-        numberOfClones = int.Parse(inputFieldGO.GetComponent<TMP_InputField>().text);
+        if (!int.TryParse(inputFieldGO.GetComponent<TMP_InputField>().text, out numberOfClones)
+            || numberOfClones < 0)
+            return;
         clones = new GameObject[numberOfClones];
         spawnClones();
     }
@@ -77,8 +77,7 @@ public class phase2 : MonoBehaviour
                     j = -1;
                 }
             }
-            // new Quaternion() is all zeros rather than Quaternion.identity.
-            clones[i] = Instantiate(sphere, temp, new Quaternion());
+            clones[i] = Instantiate(sphere, temp, Quaternion.identity);
         }
     }
 }

@@ -11,13 +11,13 @@ namespace UnityEngine
         public override string ToString() => $"({x}, {y}, {z})";
     }
 
-    public struct Quaternion { }
+    public struct Quaternion { public float w; public static Quaternion identity => new() { w = 1f }; }
 
     public class Transform { public Vector3 position; }
 
     public static class Random
     {
-        static readonly System.Random random = new System.Random();
+        static readonly System.Random random = new();
         public static float Range(float min, float max) => (float)(min + random.NextDouble() * (max - min));
     }
 
@@ -31,8 +31,8 @@ namespace UnityEngine
 
     public class GameObject
     {
-        public static readonly List<GameObject> sceneObjects = new List<GameObject>();
-        public Transform transform = new Transform();
+        public static readonly List<GameObject> sceneObjects = new();
+        public Transform transform = new();
         public bool activeSelf = true;
         readonly MonoBehaviour component;
 

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -50,6 +49,11 @@ public class LevelTests
     }
 
     [Fact]
-    public void Level2EmptyFieldThrows() =>
-        Assert.Throws<FormatException>(() => Program.Level2("").OnFirePressed());
+    public void Level2EmptyFieldFiresNothing()
+    {
+        phase2 level = Program.Level2("");
+        int before = GameObject.sceneObjects.Count;
+        level.OnFirePressed();
+        Assert.Equal(before, GameObject.sceneObjects.Count);
+    }
 }
